@@ -1,4 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using LocalizerDotNetAPI;
 using UserAccountsUI.Localization;
 using Xunit;
@@ -111,6 +116,32 @@ namespace UserAccountsUI.Tests
             var strings = new SignInRequiredDialogLocalizedStrings();
 
             Assert.Throws<FormatException>(() => strings.Initialize(Product));
+        }
+
+        [Theory]
+        [InlineData("SignInExtendedTimeDialog.xaml", typeof(SignInExtendedTimeDialogLocalizedStrings))]
+        [InlineData("SignOutConfirmationDialog.xaml", typeof(SignOutConfirmationDialogLocalizedStrings))]
+        public void DialogXaml_BindsOnlyTextsThatInitializeFills(string xamlFile, Type stringsType)
+        {
+            Localizer.SetLanguage("ENU");
+            object strings = Activator.CreateInstance(stringsType);
+            stringsType.GetMethod("Initialize").Invoke(strings, new object[] { Product });
+            XDocument xaml = XDocument.Load(Path.Combine(AppContext.BaseDirectory, xamlFile));
+            var paths = xaml.Descendants().Attributes()
+                .Select(a => Regex.Match(a.Value, @"^\{Binding LocalizedStrings\.(\w+)"))
+                .Where(m => m.Success)
+                .Select(m => m.Groups[1].Value)
+                .ToList();
+
+            Assert.NotEmpty(paths);
+            foreach (string path in paths)
+            {
+                PropertyInfo property = stringsType.GetProperty(path);
+                Assert.True(property != null, $"{xamlFile} binds LocalizedStrings.{path}, which {stringsType.Name} does not have.");
+                Assert.NotEqual(string.Empty, property.GetValue(strings));
+            }
+            // A window has no parent, so only a Self binding reaches its own LocalizedStrings.
+            Assert.Contains("RelativeSource Self", xaml.Root.Attribute("Title").Value);
         }
     }
 }
