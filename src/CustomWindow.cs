@@ -10,7 +10,7 @@ namespace UserAccountsUI
     /// </summary>
     public class CustomWindow : Window
     {
-        private CultureInfo _culture = CultureInfo.InvariantCulture;
+        private CultureInfo _culture;
 
         /// <summary>
         /// The TLA is a three-letter Windows language name such as ENU, DEU or ARA. A name that no
