@@ -109,9 +109,14 @@ namespace UserAccountsUI
                 firstButton.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
                 double LargeButtonWidthWithPadding = Math.Max(secondButton.DesiredSize.Width, firstButton.DesiredSize.Width);
 
-                // Skip padding widening if the buttons will not fit on the same line
+                // Skip padding widening if the buttons will not fit on the same line, and undo the
+                // equalizing so they stay at their natural widths, which do fit.
                 if (LargeButtonWidthWithPadding * 2 + gap >= rowAvailable - Dpix.FromDip(0.5))
+                {
+                    secondButton.Padding = originalSecondPadding;
+                    firstButton.Padding = originalFirstPadding;
                     return;
+                }
 
                 // Calculate available horizontal space for extra padding, covering both buttons and the gap between them
                 double availableSpace = spaceForBoth - (LargeButtonWidthWithPadding * 2);
@@ -241,7 +246,7 @@ namespace UserAccountsUI
                     link.RequestNavigate += navigateHandler;
                 target.Inlines.Add(link);
 
-                cursor = Idx + Token.Length;
+                cursor = Math.Max(cursor, Idx + Token.Length);
             }
 
             // Trailing text
