@@ -56,80 +56,62 @@ public class SignInExtendedTimeDialogLocalizedStrings
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.Title";
         const string defaultValue = "{0} Sign In - Extend time";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine1Text()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.MessageLine1";
         const string defaultValue = "Need a little more time?";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine2Text()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.MessageLine2";
         const string defaultValue = "You can add one more hour to finish creating your account or signing in.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine3Format()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.Message";
         const string defaultValue = "Without an account, {0} will stop running after this extension.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetAdd1HourButtonText()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.Add1HourButtonText";
         const string defaultValue = "_Add 1 Hour to Sign In";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetExitButtonTextFormat()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.ExitButtonText";
         const string defaultValue = "_Exit {0}";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetSupportLinkLabelText()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.SupportLinkLabelText";
         const string defaultValue = "Trouble signing in?";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetSupportLinkText()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.SupportLinkText";
         const string defaultValue = "Contact Support.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetDialogWidth()
     {
         const string key = "UserAccountsUI.SignInExtendedTimeDialog.DialogWidth";
         const string defaultValue = "350";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 }

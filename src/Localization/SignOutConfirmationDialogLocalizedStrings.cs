@@ -55,80 +55,62 @@ public class SignOutConfirmationDialogLocalizedStrings
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.Title";
         const string defaultValue = "{0} - Sign Out Confirmation";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine1Format()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.MessageLine1Format";
         const string defaultValue = "A Draviza Portal account is required to run {0}.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine2Format()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.MessageLine2Format";
         const string defaultValue = "If you need to switch accounts, please do so before shutting down {0}.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine3Format()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.MessageLine3Format";
         const string defaultValue = "Signing out means you will be asked to sign in again the next time {0} starts.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageLine4()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.MessageLine4";
         const string defaultValue = "What would you like to do?";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetKeepMeSignedInButtonText()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.KeepMeSignedInButtonText";
         const string defaultValue = "_Keep Me Signed In";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetSignOutButtonText()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.SignOutButtonText";
         const string defaultValue = "_Sign Out";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetSignOutAndExitButtonText()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.SignOutAndExitButtonText";
         const string defaultValue = "Sign Out And _Exit";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetDialogWidth()
     {
         const string key = "UserAccountsUI.SignOutConfirmationDialog.DialogWidth";
         const string defaultValue = "350";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 }

@@ -35,18 +35,14 @@ public class SignedOutDialogLocalizedStrings
         // so translators can tell the two apart.
         const string key = "UserAccountsUI.SignedOutDialog.Title";
         const string defaultValue = "{0} - Sign Out Confirmation";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetMessageFormat()
     {
         const string key = "UserAccountsUI.SignedOutDialog.MessageFormat";
         const string defaultValue = "You have been signed out. Please sign in again to continue using {0}.";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetOkButtonText()
@@ -54,17 +50,13 @@ public class SignedOutDialogLocalizedStrings
         const string key = "UserAccountsUI.SignedOutDialog.OkButtonText";
         // This button has no underscore, so it gets no access key unless a translation adds one.
         const string defaultValue = "OK";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 
     private static string GetDialogWidth()
     {
         const string key = "UserAccountsUI.SignedOutDialog.DialogWidth";
         const string defaultValue = "350";
-        string result = LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
-
-        return result;
+        return LocalizerDotNetAPI.Localizer.Localize(key, defaultValue);
     }
 }
