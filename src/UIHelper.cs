@@ -59,16 +59,16 @@ namespace UserAccountsUI
     
                 // This is the content width without horizontal padding, so the new padding can be
                 // worked out from scratch.
-                double secondDelta = secondWidth - SecondOriginalPadding.Left - SecondOriginalPadding.Right;
-                double firstDelta = firstWidth - FirstOriginalPadding.Left - FirstOriginalPadding.Right;
+                double secondContentWidth = secondWidth - SecondOriginalPadding.Left - SecondOriginalPadding.Right;
+                double firstContentWidth = firstWidth - FirstOriginalPadding.Left - FirstOriginalPadding.Right;
 
                 // Each button gets an equal share, minus the separator gap.
                 double evenShare = spaceForBoth/ 2;
                 // Example: with spaceForBoth 290, evenShare is 145. Content of 100 gives
                 // (145-100)/2 = 22.5 per side. Content of 140 would give 2.5, which is raised to
                 // the 4-DIP minimum.
-                double newSecondSide = Math.Max(Dpix.FromDip(4), (evenShare- secondDelta) / 2);
-                double newFirstSide = Math.Max(Dpix.FromDip(4), (evenShare - firstDelta) / 2);
+                double newSecondSide = Math.Max(Dpix.FromDip(4), (evenShare- secondContentWidth) / 2);
+                double newFirstSide = Math.Max(Dpix.FromDip(4), (evenShare - firstContentWidth) / 2);
 
                 // Enforce a minimum clickable side padding (e.g., 4 px each side).
                 secondButton.Padding = new Thickness(newSecondSide, SecondOriginalPadding.Top, newSecondSide, SecondOriginalPadding.Bottom);

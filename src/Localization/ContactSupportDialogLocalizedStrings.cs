@@ -41,7 +41,7 @@ namespace UserAccountsUI.Localization
             ContactSupportHyperlinkUri = GetContactSupportHyperlinkUri();
             SupportCodeLabel = GetSupportCodeLabel();
             ApplySupportCodeButtonText = GetApplySupportCodeButtonText();
-            DialogWidth = GetContentAreaWidth();
+            DialogWidth = GetDialogWidth();
             InvalidSupportCodeMessage = GetInvalidSupportCodeMessage();
         }
 
@@ -94,10 +94,8 @@ namespace UserAccountsUI.Localization
             return LocalizerDotNetAPI.Localizer.Localize("UserAccountsUI.ContactSupportDialog.ApplySupportCodeButtonText", "Apply Support Code");
         }
 
-        private string GetContentAreaWidth()
+        private string GetDialogWidth()
         {
-            // The key is DialogWidth even though the method is named for the content area.
-            // Translations must use the key shown here.
             return LocalizerDotNetAPI.Localizer.Localize("UserAccountsUI.ContactSupportDialog.DialogWidth", "350");
         }
 

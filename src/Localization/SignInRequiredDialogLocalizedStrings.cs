@@ -15,9 +15,9 @@ namespace UserAccountsUI.Localization
 
         public void Initialize(string product)
         {
-            var title = GetTitleFormat();
+            var titleFormat = GetTitleFormat();
             // The title format uses {0} for the product name. Any other index throws here.
-            Title = string.Format(title, product);
+            Title = string.Format(titleFormat, product);
             MessageLine1Text = GetMessageLine1Text();
             MessageLine2Text = GetMessageLine2Text();
             MessageLine3Text = GetMessageLine3Text();
